@@ -43,10 +43,12 @@ public class Host
 		return null;
 	}
 
-	static void Call(MonoBehaviour script, string method)
+	// Calls the method if the script has it, and tells whether it had.
+	static bool Call(MonoBehaviour script, string method)
 	{
 		var m = script.GetType().GetMethod(method, Any);
 		m?.Invoke(script, m.GetParameters().Select(p => Make(p.ParameterType, p.Name)).ToArray());
+		return m != null;
 	}
 
 	// The current scene is gone once a level is loaded.
@@ -64,8 +66,7 @@ public class Host
 			field.SetValue(script, field.FieldType == typeof(GameObject) ? scripts[rest[1]].gameObject
 				: Convert.ChangeType(rest[1], field.FieldType, CultureInfo.InvariantCulture));
 		}
-		else if (script.GetType().GetMethod(rest[0], Any) == null) throw new MissingMethodException(line);
-		else Call(script, rest[0]);
+		else if (!Call(script, rest[0])) throw new MissingMethodException(line);
 		if (!Unloaded) Frame();
 	}
 

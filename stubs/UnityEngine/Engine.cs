@@ -16,20 +16,17 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static string path = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.txt");
+		// Read once; each SetInt writes the file again.
+		static Dictionary<string, int> prefs = File.Exists(path)
+			? File.ReadAllLines(path).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
+			: new Dictionary<string, int>();
 
-		static List<string> Lines() => File.Exists(path) ? File.ReadAllLines(path).ToList() : new List<string>();
-
-		public static int GetInt(string key)
-		{
-			var line = Lines().FirstOrDefault(l => l.StartsWith(key + "="));
-			return line == null ? 0 : int.Parse(line.Substring(key.Length + 1));
-		}
+		public static int GetInt(string key) => prefs.GetValueOrDefault(key);
 
 		public static void SetInt(string key, int value)
 		{
-			var lines = Lines().Where(l => !l.StartsWith(key + "=")).ToList();
-			lines.Add(key + "=" + value);
-			File.WriteAllLines(path, lines);
+			prefs[key] = value;
+			File.WriteAllLines(path, prefs.Select(p => p.Key + "=" + p.Value));
 		}
 	}
 
