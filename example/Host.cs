@@ -15,7 +15,7 @@ public class Host
 	public Dictionary<string, MonoBehaviour> scripts = new Dictionary<string, MonoBehaviour>();
 	GameObject camera;
 
-	// Loads the level, gives each SCRIPT[:TAG] a GameObject of its own, then calls each Start.
+	// Loads the level, gives each SCRIPT[:TAG] a GameObject of its own with a Collider, then calls each Start.
 	public Host(int level, params string[] names)
 	{
 		Application.LoadLevel(level);
@@ -26,6 +26,7 @@ public class Host
 			var go = new GameObject(parts[0]);
 			if (parts.Length > 1) go.tag = parts[1];
 			go.AddComponent(typeof(AudioSource));
+			go.AddComponent(typeof(Collider));
 			var script = (MonoBehaviour)go.AddComponent(typeof(Pause).Assembly.GetType(parts[0], true));
 			foreach (var field in script.GetType().GetFields(Own))
 				field.SetValue(script, Make(field.FieldType, field.Name) ?? field.GetValue(script));
@@ -43,18 +44,19 @@ public class Host
 		return null;
 	}
 
-	// Calls the method if the script has it, and tells whether it had.
-	static bool Call(MonoBehaviour script, string method)
+	// Calls the method if the script has it, and tells whether it had; other is the Collider that enters.
+	static bool Call(MonoBehaviour script, string method, Collider other = null)
 	{
 		var m = script.GetType().GetMethod(method, Any);
-		m?.Invoke(script, m.GetParameters().Select(p => Make(p.ParameterType, p.Name)).ToArray());
+		m?.Invoke(script, m.GetParameters().Select(p => other ?? Make(p.ParameterType, p.Name)).ToArray());
 		return m != null;
 	}
 
 	// The current scene is gone once a level is loaded.
 	public bool Unloaded => !camera;
 
-	// Script.Method (a click, or OnTriggerEnter), or Script.field=value as the Inspector sets it; then a frame.
+	// Script.Method (a click, or OnTriggerEnter [OTHER], OTHER's object entering), or Script.field=value
+	// as the Inspector sets it; then a frame.
 	public void Run(string line)
 	{
 		var dot = line.IndexOf('.');
@@ -66,7 +68,12 @@ public class Host
 			field.SetValue(script, field.FieldType == typeof(GameObject) ? scripts[rest[1]].gameObject
 				: Convert.ChangeType(rest[1], field.FieldType, CultureInfo.InvariantCulture));
 		}
-		else if (!Call(script, rest[0])) throw new MissingMethodException(line);
+		else
+		{
+			var words = rest[0].Split(' ');
+			var other = words.Length > 1 ? scripts[words[1]].GetComponent<Collider>() : null;
+			if (!Call(script, words[0], other)) throw new MissingMethodException(line);
+		}
 		if (!Unloaded) Frame();
 	}
 

@@ -22,7 +22,8 @@ public class Finish1 : MonoBehaviour {
 		Finish.enabled = false;
 	}
 	public void OnTriggerEnter(Collider finishline){
-		PlayerPrefs.SetInt("LevelSave", UnlockLevel);
+		if (PlayerPrefs.GetInt ("LevelSave") < UnlockLevel)
+			PlayerPrefs.SetInt("LevelSave", UnlockLevel);
 		Finish.enabled = true;
 		// Time.timeScale persists across scene loads, so both button handlers set it back to 1
 		// before loading; otherwise the loaded scene would start frozen.

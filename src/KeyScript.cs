@@ -22,7 +22,7 @@ public class KeyScript : MonoBehaviour {
 	}
 	// При столкновении игрока с ключом - он подбирается - прибавлятся одно очко
 	void OnTriggerEnter(Collider Other){
-		if (GameObject.FindGameObjectWithTag ("KeyTag")) {
+		if (GameObject.FindGameObjectWithTag ("KeyTag") && Other.CompareTag ("KeyTag")) {
 			source.PlayOneShot (KeySound, 1f);
 			keysup = keysup + 1;
 

@@ -190,8 +190,11 @@ public class JobTests
 		Assert.Contains("FinishSound", output.ToString());
 		Run("Finish1.NextLevelPressed");
 		AssertLoaded(5);
+		// Replaying an earlier level keeps the higher progress.
+		PlayerPrefs.SetInt("LevelSave", 9);
 		Start<Finish1>(4);
-		Run("Finish1.OnTriggerEnter", "Finish1.ExitPressed");
+		Run("Finish1.UnlockLevel=5", "Finish1.OnTriggerEnter", "Finish1.ExitPressed");
+		Assert.Equal(9, PlayerPrefs.GetInt("LevelSave"));
 		AssertLoaded(0);
 	}
 
@@ -233,16 +236,19 @@ public class JobTests
 	public void KeysOpenTheDoor()
 	{
 		var k = Start<KeyScript>(4, "KeyScript:Player", "KeysDestroy:KeyTag");
-		Run("KeyScript.keys=2", "KeyScript.OnTriggerEnter");
+		Run("KeyScript.keys=2", "KeyScript.OnTriggerEnter KeysDestroy");
+		Assert.Equal(1, k.keysup);
+		// A trigger that is not a key counts nothing, though a key exists.
+		Run("KeyScript.OnTriggerEnter");
 		Assert.Equal(1, k.keysup);
 		Assert.True(k.Door && k.Text);
-		Run("KeyScript.OnTriggerEnter");
+		Run("KeyScript.OnTriggerEnter KeysDestroy");
 		Assert.Contains("KeySound", output.ToString());
 		Assert.False(k.Door || k.Text);
 
 		// With no KeyTag object left, nothing is counted.
-		k = Start<KeyScript>(4, "KeyScript:Player");
-		Run("KeyScript.OnTriggerEnter");
+		k = Start<KeyScript>(4, "KeyScript:Player", "KeysDestroy:KeyTag");
+		Run("KeysDestroy.Me=KeysDestroy", "KeysDestroy.OnTriggerEnter KeyScript", "KeyScript.OnTriggerEnter KeysDestroy");
 		Assert.Equal(0, k.keysup);
 	}
 
@@ -253,7 +259,7 @@ public class JobTests
 		Run("KeysDestroy.Me=KeysDestroy", "KeysDestroy.OnTriggerEnter");
 		Assert.True(d.gameObject);
 		d = Start<KeysDestroy>(4, "KeyScript:Player", "KeysDestroy:KeyTag");
-		Run("KeysDestroy.Me=KeysDestroy", "KeysDestroy.OnTriggerEnter");
+		Run("KeysDestroy.Me=KeysDestroy", "KeysDestroy.OnTriggerEnter KeyScript");
 		Assert.False(d.gameObject);
 		Assert.False(host.Unloaded);
 	}

@@ -53,6 +53,8 @@ namespace UnityEngine
 
 		// The T on the same GameObject, or null when there is none.
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
+
+		public bool CompareTag(string tag) => gameObject.tag == tag;
 	}
 
 	public class Behaviour : Component
