@@ -21,7 +21,7 @@ public class Finish1 : MonoBehaviour {
 		NextLevel.enabled = false;
 		Finish.enabled = false;
 	}
-	public void OnTriggerEnter(Collider finishline){
+	public void OnTriggerEnter(Collider other){
 		if (PlayerPrefs.GetInt ("LevelSave") < UnlockLevel)
 			PlayerPrefs.SetInt("LevelSave", UnlockLevel);
 		Finish.enabled = true;

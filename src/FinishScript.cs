@@ -25,10 +25,9 @@ public class FinishScript : MonoBehaviour {
     }
 
     /// <summary>
-    /// Fires for any collider that enters this trigger, whatever it is; the parameter hides the
-    /// finishline field inside this method.
+    /// Fires for any collider that enters this trigger, whatever it is.
     /// </summary>
-    public void OnTriggerEnter(Collider finishline) // lo que pasa cuando has finalizado
+    public void OnTriggerEnter(Collider other) // lo que pasa cuando has finalizado
         // the event when the player finishes
     {
         Finish.enabled = true;

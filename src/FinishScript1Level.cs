@@ -30,7 +30,7 @@ public class FinishScript1Level : MonoBehaviour {
     /// Fires for any collider entering this trigger; it shows the panel and its buttons and hides
     /// the controls.
     /// </summary>
-    public void OnTriggerEnter(Collider finishline) // lo que pasa cuando has finalizado
+    public void OnTriggerEnter(Collider other) // lo que pasa cuando has finalizado
     {
         Finish.enabled = true;
         Controller.enabled = false;

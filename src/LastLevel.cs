@@ -21,7 +21,7 @@ public class LastLevel : MonoBehaviour {
 	/// <summary>
 	/// Unlike Finish1, no LevelSave is written and there is no next-level button.
 	/// </summary>
-	public void OnTriggerEnter(Collider finishline){
+	public void OnTriggerEnter(Collider other){
 		Finish.enabled = true;
 		Time.timeScale = 0f;
 		Controller.enabled = false;
